@@ -6,6 +6,10 @@ public class Animation : MonoBehaviour
     Animator buttonAnimator;
     public GameObject answer;
 
+    void Awake() {
+        buttonAnimator = GetComponent<Animator>();
+    }
+
     public void getAnswer() {
     }
 

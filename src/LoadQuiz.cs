@@ -95,7 +95,7 @@ public class LoadQuiz : MonoBehaviour
                 AnswerB.GetComponent<Answer>().isSolutuin = currentData.answers[1].isSolution;
                 AnswerC.GetComponent<Answer>().answerText.text = "<color=orange>C:</color> " + currentData.answers[2].answer;
                 AnswerC.GetComponent<Answer>().isSolutuin = currentData.answers[2].isSolution;
-                AnswerD.GetComponent<Answer>().answerText.text = "<color=orange>D:</color>" + currentData.answers[3].answer;
+                AnswerD.GetComponent<Answer>().answerText.text = "<color=orange>D:</color> " + currentData.answers[3].answer;
                 AnswerD.GetComponent<Answer>().isSolutuin = currentData.answers[3].isSolution;
 
                 AnswerA.SetActive(true);
