@@ -58,16 +58,17 @@ public class Scene
         Sprite[] sprites = { new Sprite { name = "midSelected" }, new Sprite { name = "midUnselected" }, new Sprite { name = "midCorrect" }, new Sprite { name = "midWrong" } };
         for (int i = 0; i < 4; i++)
         {
-            Answer answer = answers[i] = Add<Answer>("Answer" + "ABCD"[i]);
-            answer.textObject = new GameObject("AnswerText" + "ABCD"[i]);
+            char letter = "ABCD"[i];
+            Answer answer = answers[i] = Add<Answer>("Answer" + letter);
+            answer.textObject = new GameObject("AnswerText" + letter);
             answer.answerText = answer.textObject.AddComponent<Text>();
-            answer.button = new GameObject("AnswerButton" + "ABCD"[i]);
+            answer.button = new GameObject("AnswerButton" + letter);
             answer.button.AddComponent<Button>().onClick.AddListener(answer.onClick);
             answer.button.AddComponent<Animator>();
             answer.button.AddComponent<Animation>().answer = answer.gameObject;
-            answer.panel = new GameObject("AnswerPanel" + "ABCD"[i]);
+            answer.panel = new GameObject("AnswerPanel" + letter);
             Panel panel = answer.panel.AddComponent<Panel>();
-            panel.panelMid = new GameObject("PanelMid" + "ABCD"[i]);
+            panel.panelMid = new GameObject("PanelMid" + letter);
             panel.panelMid.AddComponent<Image>();
             panel.midSelected = sprites[0];
             panel.midUnselected = sprites[1];
@@ -83,8 +84,9 @@ public class Scene
         gameManager.quizzes = new List<Quiz>();
         foreach (QuizData data in quizData)
         {
-            gameManager.quizzes.Add(Add<Quiz>("Quiz"));
-            gameManager.quizzes[gameManager.quizzes.Count - 1].quizData = data;
+            Quiz quiz = Add<Quiz>("Quiz " + data.quizID);
+            quiz.quizData = data;
+            gameManager.quizzes.Add(quiz);
         }
         gameManager.loadQuiz = loadQuiz;
         check = Add<Button>("CheckButton");
