@@ -12,7 +12,6 @@ public class AdMobInitializer : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        var appId = androidAppId;
-        GoogleMobileAds.Api.MobileAds.Initialize(appId);
+        GoogleMobileAds.Api.MobileAds.Initialize(androidAppId);
     }
 }
