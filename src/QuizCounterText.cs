@@ -28,9 +28,9 @@ public class QuizCounterText : MonoBehaviour
         if (GameManager.gameMode == 0)
         {
             questionsStatus.GetComponent<Text>().text = "Question " + GameManager.Instance.currentIndex.ToString() + "/" + GameManager.Instance.totalQuestions;
-            // The float casts avoid integer division, so question 3 of 10 gives a fill of 0.3
+            // The float cast avoids integer division, so question 3 of 10 gives a fill of 0.3
             // rather than 0.
-            progressBar.GetComponent<Image>().fillAmount = ((float)GameManager.Instance.currentIndex / (float)GameManager.Instance.totalQuestions);
+            progressBar.GetComponent<Image>().fillAmount = (float)GameManager.Instance.currentIndex / GameManager.Instance.totalQuestions;
         }
         else if(GameManager.gameMode == 1)
         {
